@@ -68,7 +68,7 @@ public static class User
         if (efx != null && efx.playCount != shownSounds)
         {
             shownSounds = efx.playCount;
-            shown.Add("sound " + efx.clip.name);
+            shown.Add("sound " + efx.clip?.name);
         }
         if (HZInterstitialAd.shownCount != shownAds)
             shown.Add("interstitial ad " + (shownAds = HZInterstitialAd.shownCount));
