@@ -34,7 +34,8 @@ public abstract class DragTool : MonoBehaviour
     }
 
     /// <summary>
-    /// Plays the tool's sound and the animation on the given object; its end runs onComplete.
+    /// Plays the tool's sound and the animation on the given object, whose end runs onComplete;
+    /// true, as the work has started.
     /// </summary>
     protected bool PlayAnimation(GameObject animated, AudioClip clip, UnityAction onComplete)
     {
