@@ -70,10 +70,9 @@ public class SoundManager : MonoBehaviour
 
     public void PlaySingleAtEndAndStop(AudioClip clip)
     {
-        // Unlike PlaySingleAtEnd, leaves volume unchanged, so after StopPlayingMusicWithVolume the
-        // clip plays silently.
         if (!efxSource.isPlaying)
         {
+            efxSource.volume = 1.0f;
             efxSource.clip = clip;
             efxSource.loop = false;
             efxSource.Play();
