@@ -17,7 +17,13 @@ public static class Program
         SceneManager.LoadScene(Scenes.Home);
         User.Wait(0);
         User.Click("MenuCanvas/BtnPlay");
-        ChoosePatient(args.Length > 0 ? args[0] : "Jhony");
+        string name = args.Length > 0 ? args[0] : "Jhony";
+        ChoosePatient(name);
+        if (name == "Tania" && GameObject.Find("btnTaniaLock") != null)
+        {
+            StayBehindTaniasLock();
+            return;
+        }
         User.Click("ChooseCanvas/BtnGo");
         User.Wait(5);
         PlayLevelOne();
@@ -37,24 +43,25 @@ public static class Program
         Console.WriteLine(Application.quitRequested ? "the game asked to quit" : "the game goes on");
     }
 
-    /// <summary>Tania's button lies under a lock that three completely watched rewarded videos open.</summary>
+    /// <summary>Chooses the patient; Tania's button lies under a lock, which then takes the tap.</summary>
     public static void ChoosePatient(string name)
     {
-        if (name == "Tania")
-        {
-            User.Click("ChooseCanvas/BtnTania");
-            for (int video = 0; video < 3 && GameObject.Find("btnTaniaLock") != null; video++)
-            {
-                User.Click("VideoCountCanvas/BtnWatch");
-                HZIncentivizedAd.Finish("incentivized_result_complete");
-                GameObject label = GameObject.Find("VideoCountCanvas/TxtVideos");
-                Console.WriteLine("video watched to the end -> " + (label != null ? label.GetComponent<Text>().text : "the lock is gone"));
-            }
-        }
         if (name == "Jhony" || name == "Tania")
             User.Click("ChooseCanvas/Btn" + name);
         else
             ((ChoosenPlayer)UnityEngine.Object.FindObjectOfType(typeof(ChoosenPlayer))).OnClickPlayerChoose(name);
+    }
+
+    /// <summary>A new user on Tania's lock watches a rewarded video, closes it before its end and stays locked.</summary>
+    static void StayBehindTaniasLock()
+    {
+        Text label = GameObject.Find("VideoCountCanvas/TxtVideos").GetComponent<Text>();
+        Console.WriteLine("video canvas: " + label.text);
+        User.Click("VideoCountCanvas/BtnWatch");
+        HZIncentivizedAd.Finish("incentivized_result_incomplete");
+        Console.WriteLine("video closed before its end -> " + label.text);
+        Console.WriteLine(GameObject.Find("btnTaniaLock") != null && GameManager.Instance.choosenPlayerName == null
+            ? "Tania stays locked: no patient chosen" : "Tania is unlocked");
     }
 
     public static void PlayLevelOne()

@@ -20,11 +20,21 @@ public abstract class GameTest
         SceneManager.LoadScene(Scenes.Home);
     }
 
-    /// <summary>From home: the patient chosen, then the level loaded as the game-over buttons load it.</summary>
+    /// <summary>From home: the patient chosen (Tania after three complete videos), then the level loaded as the game-over buttons load it.</summary>
     protected static void StartLevel(int scene, string patient = "Jhony")
     {
         Host.Advance();
         User.Click("MenuCanvas/BtnPlay");
+        if (patient == "Tania")
+        {
+            // The test, not the game, reports three completely watched videos on Tania's lock.
+            User.Click("ChooseCanvas/BtnTania");
+            for (int video = 0; video < 3; video++)
+            {
+                User.Click("VideoCountCanvas/BtnWatch");
+                HZIncentivizedAd.Finish("incentivized_result_complete");
+            }
+        }
         Program.ChoosePatient(patient);
         SceneManager.LoadScene(scene);
         Host.Advance();
