@@ -52,8 +52,15 @@ public static class User
     /// <summary>Unity tells the scripts that the app goes to the background.</summary>
     public static void Pause()
     {
-        ((Component)UnityEngine.Object.FindObjectOfType(typeof(LocalPushNotification))).gameObject.SendMessage("OnApplicationPause");
+        ((Component)UnityEngine.Object.FindObjectOfType(typeof(LocalPushNotification))).gameObject.SendMessage("OnApplicationPause", true);
         Show("pause the app");
+    }
+
+    /// <summary>Unity tells the scripts that the app comes back from the background.</summary>
+    public static void Resume()
+    {
+        ((Component)UnityEngine.Object.FindObjectOfType(typeof(LocalPushNotification))).gameObject.SendMessage("OnApplicationPause", false);
+        Show("resume the app");
     }
 
     static void Show(string step)

@@ -92,15 +92,15 @@ public class SoundManager : MonoBehaviour
     public void PlaySingleForSec(AudioClip clip, float t)
     {
         efxSource.clip = clip;
-        // The stop timer ignores which clip is playing, so a clip started before t seconds pass
-        // gets stopped too.
-        StartCoroutine(StopClip(t));
+        // The stop timer stops only this clip, so another clip started before t seconds pass plays on.
+        StartCoroutine(StopClip(clip, t));
         efxSource.Play();
     }
-    IEnumerator StopClip(float t)
+    IEnumerator StopClip(AudioClip clip, float t)
     {
         yield return new WaitForSeconds(t);
-        StopPlaySingle();
+        if (efxSource.clip == clip)
+            StopPlaySingle();
     }
 
     public void StopPlayingMusicWithVolume()

@@ -157,7 +157,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void PausingSchedulesADailyReminderAndStartingCancelsThem()
+    public void PausingSchedulesADailyReminderAndStartingOrResumingCancelsThem()
     {
         NotificationManager.SendCustom(new NotificationParams { Id = 1 });
         Host.Advance();
@@ -168,6 +168,11 @@ public class MenuTests : GameTest
         Assert.Equal(TimeSpan.FromDays(1), reminder.Delay);
         Assert.NotEmpty(reminder.Title);
         Assert.NotEmpty(reminder.Message);
+
+        User.Resume();
+        Assert.Empty(NotificationManager.scheduled);
+        User.Pause();
+        Assert.Single(NotificationManager.scheduled);
     }
 
     [Fact]

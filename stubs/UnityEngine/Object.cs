@@ -128,14 +128,24 @@ namespace UnityEngine
             SendMessage(methodName, SendMessageOptions.RequireReceiver);
         }
 
-        /// <summary>Calls the method on every script of this object, disabled ones included.</summary>
         public void SendMessage(string methodName, SendMessageOptions options)
+        {
+            SendMessage(methodName, null, options);
+        }
+
+        public void SendMessage(string methodName, object value)
+        {
+            SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
+        }
+
+        /// <summary>Calls the method on every script of this object, disabled ones included.</summary>
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             if (!activeInHierarchy)
                 return;
             bool received = false;
             foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
-                received |= !script.destroyed && Host.Call(script, methodName);
+                received |= !script.destroyed && Host.Call(script, methodName, value);
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }

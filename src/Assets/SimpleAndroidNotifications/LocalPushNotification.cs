@@ -13,7 +13,14 @@ namespace Assets.SimpleAndroidNotifications {
             NotificationManager.CancelAll();
         }
 
-        private void OnApplicationPause() {
+        /// <summary>
+        /// Schedules a reminder when the app goes to the background and clears it when the app comes back.
+        /// </summary>
+        private void OnApplicationPause(bool isPaused) {
+            if (!isPaused) {
+                NotificationManager.CancelAll();
+                return;
+            }
             // Delay is 24*60*60 = 86400 seconds, one day; a random Id keeps each scheduled
             // reminder separate.
             var notificationParams = new NotificationParams {
