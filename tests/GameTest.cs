@@ -29,7 +29,7 @@ public abstract class GameTest
         {
             // The test, not the game, reports three completely watched videos on Tania's lock.
             User.Click("ChooseCanvas/BtnTania");
-            for (int video = 0; video < 3; video++)
+            for (int video = 0; video < GameManager.Instance.AdsToWatchCountToUnlockLevel; video++)
             {
                 User.Click("VideoCountCanvas/BtnWatch");
                 HZIncentivizedAd.Finish("incentivized_result_complete");
